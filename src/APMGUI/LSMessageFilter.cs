@@ -12,6 +12,23 @@ namespace APMGUI
 		private unsafe TLSStringList* m_pDropStringList;
 		private unsafe TLSOwner* m_pLSOwner;
 
+		public unsafe LSMessageFilter(GUIDlgCryptAby aOwner)
+		{
+			m_pLSOwner = NativeMethods.CreateLSOwner();
+			m_pDropStringList = NativeMethods.CreateLSStringList();
+			FOwner = aOwner;
+		}
+
+		public virtual bool PreFilterMessage(ref Message m)
+		{
+			bool result = m.Msg == 2035;
+
+			if (result)
+				FOwner.DoShowNormal();
+
+			return result;
+		}
+
 		protected virtual void Dispose(bool disposing)
 		{
 			// Native memory is released only when disposing is true.
